@@ -87,12 +87,12 @@ namespace DraroMex
                     if (test == warunek)
                         krosy.Add(wiersz["Zallavik"].ToString());
                 }
-                string wyra = "IN ('0',";
-                // Each match adds one "?" placeholder. The values are bound later in the same
+                string wyra = "IN ('0'";
+                // Each match adds one ",?" placeholder. The values are bound later in the same
                 // order.
                 foreach (string s in krosy)
                 {
-                    wyra += "?,";
+                    wyra += ",?";
                 }
                 wyra += ")";
 
@@ -179,10 +179,10 @@ namespace DraroMex
                     if (test == warunek)
                         krosy.Add(wiersz["Zallavik"].ToString());
                 }
-                string wyra = "IN ('0',";
+                string wyra = "IN ('0'";
                 foreach (string s in krosy)
                 {
-                    wyra += "?,";
+                    wyra += ",?";
                 }
                 // The three closing brackets close, in order, the IN list, the WHERE bracket and
                 // the Id IN subquery opened in zapytanie2.
@@ -424,11 +424,42 @@ namespace DraroMex
         }
 
         /// <summary>
-        /// Always returns an empty table.
+        /// Returns the parts whose Zallavik code starts with kod, with localized headings. On any
+        /// failure it returns an empty table.
         /// </summary>
         public DataTable WyszukajWgKodu(string kod)
         {
-            return new DataTable();
+            try
+            {
+                string zapytanie = "SELECT Zallavik, Zastosowanie, Nazwa FROM ZallavikCennik WHERE  Produkt LIKE 'ZALLAVIK%' AND Zallavik LIKE ?";
+                if (language == "PL")
+                {
+                    zapytanie = "SELECT Zallavik, Zastosowanie, Nazwa FROM ZallavikCennik WHERE  Produkt LIKE 'ZALLAVIK%' AND Zallavik LIKE ?";
+                }
+                if (language == "EN")
+                {
+                    zapytanie = "SELECT Zallavik, Zastosowanie AS [Usage], Nazwa AS [Name] FROM ZallavikCennik WHERE  Produkt LIKE 'ZALLAVIK%' AND Zallavik LIKE ?";
+                }
+                if (language == "DE")
+                {
+                    zapytanie = "SELECT Zallavik, Zastosowanie AS [Anwendung], Nazwa AS [Name] FROM ZallavikCennik WHERE  Produkt LIKE 'ZALLAVIK%' AND Zallavik LIKE ?";
+                }
+                if (language == "RU")
+                {
+                    zapytanie = "SELECT Zallavik, Zastosowanie AS [Приложение], Nazwa AS [Имя] FROM ZallavikCennik WHERE  Produkt LIKE 'ZALLAVIK%' AND Zallavik LIKE ?";
+                }
+
+                OleDbDataAdapter adapter = new OleDbDataAdapter(zapytanie, this.MojePolaczenie);
+                adapter.SelectCommand.Parameters.AddWithValue("?", kod + "%");
+                DataTable tabela = new DataTable();
+
+                adapter.Fill(tabela);
+                return tabela;
+            }
+            catch
+            {
+                return new DataTable();
+            }
         }
 #endregion
 
@@ -519,15 +550,15 @@ namespace DraroMex
                 {
                     WierszProduktu wp = new WierszProduktu();
                     string sciezka = "";
-                    sciezka = "p\\";
+                    sciezka = "p/";
                     string plik = sciezka;
-                    // Dots in the code become hyphens, so code "12.345" looks for "p\12-345.gif",
+                    // Dots in the code become hyphens, so code "12.345" looks for "p/12-345.gif",
                     // relative to the working directory.
                     plik += wiersz["Zallavik"].ToString().Replace('.', '-');
                     plik += ".gif";
                     FileInfo fi = new FileInfo(plik);
                     if (!fi.Exists)
-                        plik = "picutres\\none.gif";
+                        plik = "picutres/none.gif";
                     wp.NazwaPliku = plik;
 
 
@@ -579,16 +610,16 @@ namespace DraroMex
 
                 DataRow wiersz = tabela.Rows[0];
                 string sciezka = "";
-                sciezka = "a\\";
+                sciezka = "a/";
                 string plik = wiersz["Plik"].ToString();
-                // Left-pads the file number to five digits, so Plik 42 gives "a\00042.gif". Longer
+                // Left-pads the file number to five digits, so Plik 42 gives "a/00042.gif". Longer
                 // numbers are kept whole.
                 while (plik.Length < 5)
                     plik = "0" + plik;
                 plik = sciezka + plik + ".gif";
                 FileInfo fi = new FileInfo(plik);
                 if (!fi.Exists)
-                    plik = "p\\none.gif";
+                    plik = "p/none.gif";
                 kontrolka.Load(plik);
 
             }
