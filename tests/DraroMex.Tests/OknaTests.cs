@@ -134,5 +134,21 @@ namespace DraroMex.Tests
                 Assert.NotNull(Kontrolka<PictureBox>(okno, "obrazekAplikacji").Image);
             }
         }
+
+        [Fact]
+        public void PrzyciskJezykaOtwieraKatalogWTymJezyku()
+        {
+            Katalog.Utworz();
+            DraroMexLanguage.DraroMexLanguage wybor = new DraroMexLanguage.DraroMexLanguage();
+            wybor.Show();
+
+            Kontrolka<Button>(wybor, "przyciskEN").PerformClick();
+
+            DraroMex katalog = Application.OpenForms.OfType<DraroMex>().Single();
+            Assert.Equal("Search", Kontrolka<Button>(katalog, "szukajKros").Text);
+            Assert.False(wybor.Visible);
+            katalog.Close();
+            Assert.True(wybor.IsDisposed);
+        }
     }
 }
