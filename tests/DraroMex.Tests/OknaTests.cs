@@ -98,6 +98,26 @@ namespace DraroMex.Tests
                 DataGridView grid = Kontrolka<DataGridView>(okno, "gridProdukty");
                 Assert.Equal(new[] { "1", "3", "7" }, Kolumna(grid, "Id").OrderBy(t => t));
                 Assert.Contains("10/1997   -   06/2003", Kolumna(grid, "Rocznik"));
+
+                Kontrolka<ComboBox>(okno, "nadwozieProduktow").SelectedItem = "Van";
+
+                Assert.Equal(new[] { "3" }, Kolumna(grid, "Id"));
+                Assert.Equal("2003", Kontrolka<ComboBox>(okno, "rokProduktow").Items[1]);
+            }
+        }
+
+        [Fact]
+        public void DataDodaniaWypelniaObieTabeleWyszukiwania()
+        {
+            using (DraroMex okno = Otworz("PL"))
+            {
+                Kontrolka<TabControl>(okno, "zakladki").SelectedIndex = 2;
+                Kontrolka<DateTimePicker>(okno, "dataDodania").Value = new System.DateTime(2016, 1, 1);
+
+                Kontrolka<Button>(okno, "szukajData").PerformClick();
+
+                Assert.Equal(new[] { "03.105", "05.110", "05.120" }, Kolumna(Kontrolka<DataGridView>(okno, "gridCzesci"), "Zallavik").OrderBy(k => k));
+                Assert.Equal(new[] { "1", "2", "4", "5", "6", "7" }, Kolumna(Kontrolka<DataGridView>(okno, "gridWyszukaneAplikacje"), "Id").OrderBy(i => i));
             }
         }
 
