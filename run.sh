@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program, lays the sample catalogue of stubs/katalog into run/ (baza.mdb made with
-# sqlite3 from baza.sql and the sample rows, the sample pictures and the placeholders) and starts
+# sqlite3 from baza.sql and the sample rows, the sample pictures and the placeholder) and starts
 # AlraLia.exe there under Mono, passing on the arguments: ./run.sh PL (or EN, RU, DE, or none).
 set -euo pipefail
 cd "$(dirname "$0")"

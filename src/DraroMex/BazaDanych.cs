@@ -558,7 +558,7 @@ namespace DraroMex
                     plik += ".gif";
                     FileInfo fi = new FileInfo(plik);
                     if (!fi.Exists)
-                        plik = "picutres/none.gif";
+                        plik = "p/none.gif";
                     wp.NazwaPliku = plik;
 
 

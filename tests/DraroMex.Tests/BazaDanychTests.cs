@@ -68,7 +68,7 @@ namespace DraroMex.Tests
 
             Assert.Equal(new[] { "03.071", "05.110" }, produkty.Select(p => p.ZallavikKod));
             Assert.Equal("p/03-071.gif", produkty[0].NazwaPliku);
-            Assert.Equal("picutres/none.gif", produkty[1].NazwaPliku);
+            Assert.Equal("p/none.gif", produkty[1].NazwaPliku);
             Assert.True(produkty[0].ALU && !produkty[0].CHR);
             Assert.True(produkty[1].CHR && !produkty[1].ALU);
         }

@@ -9,7 +9,7 @@ namespace DraroMex.Tests
 {
     /// <summary>
     /// Lays the sample catalogue into a new temporary folder (baza.mdb made from baza.sql and
-    /// stubs/katalog/katalog.sql, with its pictures and the placeholders) and makes it the working
+    /// stubs/katalog/katalog.sql, with its pictures and the placeholder) and makes it the working
     /// directory, as the program expects.
     /// </summary>
     static class Katalog
@@ -18,9 +18,9 @@ namespace DraroMex.Tests
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string folder = Path.Combine(Path.GetTempPath(), "draromex-" + Guid.NewGuid().ToString("N"));
-            foreach (string podfolder in new[] { "a", "p", "picutres" })
+            foreach (string podfolder in new[] { "a", "p" })
                 Directory.CreateDirectory(Path.Combine(folder, podfolder));
-            foreach (string plik in new[] { "katalog/a/00001.gif", "katalog/p/03-071.gif", "p/none.gif", "picutres/none.gif" })
+            foreach (string plik in new[] { "katalog/a/00001.gif", "katalog/p/03-071.gif", "p/none.gif" })
                 File.Copy(Path.Combine(bin, plik), Path.Combine(folder, plik.Replace("katalog/", "")));
             using (SqliteConnection polaczenie = new SqliteConnection("Data Source=" + Path.Combine(folder, "baza.mdb")))
             {
