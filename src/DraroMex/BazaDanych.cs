@@ -631,7 +631,7 @@ namespace DraroMex
         /// Builds a two-level tree of product groups. The top level is Major, padded to two digits.
         /// The child level is "Major.Minor", taken from characters 4 to 6 of the Zallavik code.
         /// </summary>
-        public void ZbudujDrzwdkoProduktow(TreeView Drzewo)
+        public void ZbudujDrzewkoProduktow(TreeView Drzewo)
         {
             try
             {

@@ -74,7 +74,7 @@ namespace DraroMex
             Text = tytul + baza.DataBazy.ToString("yyyy-MM-dd");
 
             baza.ZbudujDrzewkoAplikacji(drzewoAplikacji);
-            baza.ZbudujDrzwdkoProduktow(drzewoProduktow);
+            baza.ZbudujDrzewkoProduktow(drzewoProduktow);
         }
 
         private void drzewoAplikacji_AfterSelect(object sender, TreeViewEventArgs e)
