@@ -64,7 +64,7 @@ namespace DraroMex
                 DataTable tabela = new DataTable();
                 adapter.Fill(tabela);
                 char[] cyfry_krosa = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
-                string test = "";
+                string cyfry = "";
                 List<string> krosy = new List<string>();
 
                 // Only the digits of each cross-reference are compared with warunek, so "AB-12 34"
@@ -72,19 +72,19 @@ namespace DraroMex
                 // order.
                 foreach (DataRow wiersz in tabela.Rows)
                 {
-                    test = "";
+                    cyfry = "";
                     for (int i = 0; i < wiersz["Kros"].ToString().Length; i++)
                     {
                         foreach (char z in cyfry_krosa)
                         {
                             if (z == wiersz["Kros"].ToString()[i])
                             {
-                                test += z;
+                                cyfry += z;
                             }
                         }
                     }
                     // An empty or digit-free Kros reduces to "", so it matches an empty warunek.
-                    if (test == warunek)
+                    if (cyfry == warunek)
                         krosy.Add(wiersz["Zallavik"].ToString());
                 }
                 string wyra = "IN ('0'";
@@ -160,23 +160,23 @@ namespace DraroMex
                 DataTable tabela = new DataTable();
                 adapter.Fill(tabela);
                 char[] cyfry_krosa = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
-                string test = "";
+                string cyfry = "";
                 List<string> krosy = new List<string>();
 
                 foreach (DataRow wiersz in tabela.Rows)
                 {
-                    test = "";
+                    cyfry = "";
                     for (int i = 0; i < wiersz["Kros"].ToString().Length; i++)
                     {
                         foreach (char z in cyfry_krosa)
                         {
                             if (z == wiersz["Kros"].ToString()[i])
                             {
-                                test += z;
+                                cyfry += z;
                             }
                         }
                     }
-                    if (test == warunek)
+                    if (cyfry == warunek)
                         krosy.Add(wiersz["Zallavik"].ToString());
                 }
                 string wyra = "IN ('0'";
@@ -253,10 +253,9 @@ namespace DraroMex
                     if (domies.Length > 0) f2 += domies + "/";
                     if (doroku.Length > 0)
                         f2 += doroku;
-                    string test2 = f1 + "   -   " + f2;
                     // Index 8 is the 'test' AS Rocznik column, the ninth item in the SELECT list.
                     // Reordering the selected columns moves this target.
-                    dr[8] = test2;
+                    dr[8] = f1 + "   -   " + f2;
                 }
                 grid.DataSource = tabela2;
                 // The Id column and the raw month/year columns are hidden because their content is
@@ -314,8 +313,7 @@ namespace DraroMex
                 string sdata = mies + "/" + dzien + "/" + rok;
                 // The two closing brackets end the WHERE bracket and the Id IN subquery that the
                 // query text leaves open.
-                string test = " DataC >=#" + sdata + "# ))";
-                zapytanie += test;
+                zapytanie += " DataC >=#" + sdata + "# ))";
 
                 OleDbDataAdapter adapter = new OleDbDataAdapter(zapytanie, this.MojePolaczenie);
                 DataTable tabela = new DataTable();
@@ -354,8 +352,7 @@ namespace DraroMex
                     if (domies.Length > 0) f2 += domies + "/";
                     if (doroku.Length > 0)
                         f2 += doroku;
-                    string test2 = f1 + "   -   " + f2;
-                    dr[8] = test2;
+                    dr[8] = f1 + "   -   " + f2;
                 }
                 grid.DataSource = tabela;
                 grid.Columns[0].Visible = false;
@@ -406,8 +403,7 @@ namespace DraroMex
                 if (dzien.Length == 1)
                     dzien = "0" + dzien;
                 string sdata = mies + "/" + dzien + "/" + rok;
-                string test = " DataC >=#" + sdata + "#";
-                zapytanie += test;
+                zapytanie += " DataC >=#" + sdata + "#";
 
                 OleDbDataAdapter adapter = new OleDbDataAdapter(zapytanie, this.MojePolaczenie);
 
@@ -549,9 +545,7 @@ namespace DraroMex
                 foreach (DataRow wiersz in tabela.Rows)
                 {
                     WierszProduktu wp = new WierszProduktu();
-                    string sciezka = "";
-                    sciezka = "p/";
-                    string plik = sciezka;
+                    string plik = "p/";
                     // Dots in the code become hyphens, so code "12.345" looks for "p/12-345.gif",
                     // relative to the working directory.
                     plik += wiersz["Zallavik"].ToString().Replace('.', '-');
@@ -609,14 +603,12 @@ namespace DraroMex
                     kontrolka.Image = null;
 
                 DataRow wiersz = tabela.Rows[0];
-                string sciezka = "";
-                sciezka = "a/";
                 string plik = wiersz["Plik"].ToString();
                 // Left-pads the file number to five digits, so Plik 42 gives "a/00042.gif". Longer
                 // numbers are kept whole.
                 while (plik.Length < 5)
                     plik = "0" + plik;
-                plik = sciezka + plik + ".gif";
+                plik = "a/" + plik + ".gif";
                 FileInfo fi = new FileInfo(plik);
                 if (!fi.Exists)
                     plik = "p/none.gif";
@@ -879,8 +871,7 @@ namespace DraroMex
                         f2 += doroku;
 
 
-                    string test = f1 + "   -   " + f2;
-                    dr[8] = test;
+                    dr[8] = f1 + "   -   " + f2;
                 }
                 return tabela;
             }
@@ -906,13 +897,12 @@ namespace DraroMex
                 string source;
 
 
-                TreeNode node = Wezel;
                 // A top-level node "03" gives the pattern "03.%", which matches every code with
                 // that prefix.
-                if (node.Level == 0)
-                    source = node.Text + ".%";
+                if (Wezel.Level == 0)
+                    source = Wezel.Text + ".%";
                 else
-                    source = node.Text;
+                    source = Wezel.Text;
 
 
 
@@ -999,10 +989,9 @@ namespace DraroMex
                     if (doroku.Length > 0)
                         f2 += doroku;
 
-                    string test = f1 + "   -   " + f2;
                     // Here the Rocznik column is at index 13, because this SELECT lists more
                     // columns ahead of it than the other queries.
-                    dr[13] = test;
+                    dr[13] = f1 + "   -   " + f2;
                 }
                 return tabela;
 
